@@ -1,0 +1,9 @@
+/*
+ * Declares WCSMessageDelegate, an empty class with no members or behaviour.
+ */
+namespace AllaRen
+{
+    class WCSMessageDelegate
+    {
+    }
+}
