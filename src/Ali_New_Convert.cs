@@ -133,7 +133,7 @@ namespace AllaRen
                     request.SetDefault();
                     // The whole product URL, UTF-8 URL-encoded, is the search query, so the
                     // platform matches the item from the link itself rather than from goodsId.
-                    requestUrl = "http://pub.alimama.com/items/search.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&perPagesize=40";
+                    requestUrl = Properties.Settings.Default.AliUrl + "/items/search.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&perPagesize=40";
                     html = request.HttpRequest(requestUrl, MainForm.AliCookie);
                     ok = false;
                     search = JsonFormat.Str_To_Class<Ali12.Search>(html, out ok);
@@ -228,7 +228,7 @@ namespace AllaRen
                 request.AllowAutoRedirect = true;
                 // This endpoint lists the item's plans, hidden ones included. Redirects are
                 // allowed for this call only, since SetDefault runs before the next request.
-                requestUrl = "http://pub.alimama.com/pubauc/getCommonCampaignByItemId.json?itemId=" + itemId;
+                requestUrl = Properties.Settings.Default.AliUrl + "/pubauc/getCommonCampaignByItemId.json?itemId=" + itemId;
                 html = request.HttpRequest(requestUrl, MainForm.AliCookie);
                 List<RefererInfo> RefererData2 = request.RefererData;
                 campaigns = JsonFormat.Str_To_Class<Ali4.GetCommonCampaignByItemId>(html, out ok);
@@ -323,7 +323,7 @@ namespace AllaRen
                 request.SetDefault();
                 // Queries the special-event channel with the same encoded URL, first page, up to
                 // 50 offers.
-                html = request.HttpRequest("http://pub.alimama.com/items/channel/qqhd.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&channel=qqhd&toPage=1&sortType=1&perPageSize=50", MainForm.AliCookie);
+                html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/items/channel/qqhd.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&channel=qqhd&toPage=1&sortType=1&perPageSize=50", MainForm.AliCookie);
                 Qq.Qqhd qqhd = new Qq.Qqhd();
                 qqhd = JsonFormat.Str_To_Class<Qq.Qqhd>(html, out ok);
                 // Having no event offers is not an error; the plan choice made above simply
@@ -341,8 +341,8 @@ namespace AllaRen
                         // The net event rate is EventRate minus the third-party share. For
                         // example, EventRate 20 and Tk3rdRate 10 give 20*90/100 = 18%, which is
                         // multiplied by 100 (1800) to compare with pubLV and adminLV in
-                        // hundredths. commission is overwritten by every offer, so after the loop
-                        // it holds the last offer's net rate.
+                        // hundredths. Only an offer that beats pubLV or adminLV sets commission
+                        // and adminCommissionLV.
                         if (pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100 > pubLV)
                         {
                             foundqq = true;
@@ -363,7 +363,6 @@ namespace AllaRen
                         }
                         else
                         {
-                            commission = pl.EventRate * (100 - pl.Tk3rdRate) / 100;
                             SetLog("获取到鹊桥佣金:" + (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%");
                         }
                     }
@@ -404,7 +403,7 @@ namespace AllaRen
                                 pagenum = pagenum2;
                                 request.SetDefault();
                                 SetLog("查询询计划中[" + pagenum + "]页...");
-                                requestUrl = "http://pub.alimama.com/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
+                                requestUrl = Properties.Settings.Default.AliUrl + "/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
                                 html = request.HttpRequest(requestUrl, MainForm.AliCookie);
                                 Ali11.JoinedCampaigns joined = JsonFormat.Str_To_Class<Ali11.JoinedCampaigns>(html, out ok);
                                 if (!ok || joined == null || joined.Data == null || joined.Data.Pagelist == null || joined.Data.Pagelist.Length < 1)
@@ -439,7 +438,7 @@ namespace AllaRen
                                 request.PostData = System.Text.Encoding.UTF8.GetBytes(exitData);
                                 // Success is judged only by an ok:true marker in the body; any
                                 // other response is logged as a failed exit and the flow goes on.
-                                html = request.HttpRequest("http://pub.alimama.com/campaign/exitCampaign.json", MainForm.AliCookie);
+                                html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/campaign/exitCampaign.json", MainForm.AliCookie);
                                 if (html.Contains("\"ok\":true"))
                                 {
                                     SetLog("因通用计划比该计划高退出[" + pubName + "]计划--成功");
@@ -465,7 +464,7 @@ namespace AllaRen
                             postData = postData + "&_tb_token_=" + token;
                             postData = postData + "&pvid=" + pvid;
                             request.PostData = System.Text.Encoding.UTF8.GetBytes(postData);
-                            html = request.HttpRequest("http://pub.alimama.com/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
+                            html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
                             // A duplicate-application message is logged as harmless. Any other
                             // failure body gets no log line.
                             if (html.Contains("\"ok\":true"))
@@ -510,7 +509,7 @@ namespace AllaRen
                                 pagenum = pagenum2;
                                 request.SetDefault();
                                 SetLog("查询询计划中[" + pagenum + "]页...");
-                                requestUrl = "http://pub.alimama.com/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
+                                requestUrl = Properties.Settings.Default.AliUrl + "/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
                                 html = request.HttpRequest(requestUrl, MainForm.AliCookie);
                                 Ali11.JoinedCampaigns joined = JsonFormat.Str_To_Class<Ali11.JoinedCampaigns>(html, out ok);
                                 if (!ok || joined == null || joined.Data == null || joined.Data.Pagelist == null || joined.Data.Pagelist.Length < 1)
@@ -543,7 +542,7 @@ namespace AllaRen
                                 exitData = exitData + "&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now);
                                 exitData = exitData + "&_tb_token_=" + token;
                                 request.PostData = System.Text.Encoding.UTF8.GetBytes(exitData);
-                                html = request.HttpRequest("http://pub.alimama.com/campaign/exitCampaign.json", MainForm.AliCookie);
+                                html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/campaign/exitCampaign.json", MainForm.AliCookie);
                                 if (html.Contains("\"ok\":true"))
                                 {
                                     SetLog("因通用计划比该计划高退出[" + pubName + "]计划--成功");
@@ -569,7 +568,7 @@ namespace AllaRen
                             postData = postData + "&_tb_token_=" + token;
                             postData = postData + "&pvid=" + pvid;
                             request.PostData = System.Text.Encoding.UTF8.GetBytes(postData);
-                            html = request.HttpRequest("http://pub.alimama.com/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
+                            html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
                             if (html.Contains("\"ok\":true"))
                             {
                                 SetLog("已申请[" + adminCampaign + "]计划(无需审核)");
@@ -598,7 +597,7 @@ namespace AllaRen
                             postData = postData + "&_tb_token_=" + token;
                             postData = postData + "&pvid=" + pvid;
                             request.PostData = System.Text.Encoding.UTF8.GetBytes(postData);
-                            html = request.HttpRequest("http://pub.alimama.com/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
+                            html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/pubauc/applyForCommonCampaign.json", MainForm.AliCookie);
                             if (html.Contains("\"ok\":true"))
                             {
                                 SetLog("已申请[" + pubCampaign + "]计划(需要审核)");

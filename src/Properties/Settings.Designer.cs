@@ -12,5 +12,16 @@ namespace AllaRen.Properties
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://pub.alimama.com")]
+        public string AliUrl
+        {
+            get
+            {
+                return ((string)(this["AliUrl"]));
+            }
+        }
     }
 }
