@@ -342,10 +342,12 @@ namespace AllaRen
                         // example, EventRate 20 and Tk3rdRate 10 give 20*90/100 = 18%, which is
                         // multiplied by 100 (1800) to compare with pubLV and adminLV in
                         // hundredths. Only an offer that beats pubLV or adminLV sets commission
-                        // and adminCommissionLV.
+                        // and adminCommissionLV, and then becomes the new threshold, so the
+                        // highest offer wins.
                         if (pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100 > pubLV)
                         {
                             foundqq = true;
+                            pubLV = adminLV = (int)(pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100);
                             pagel = pl;
                             commission = pl.EventRate * (100 - pl.Tk3rdRate) / 100;
                             adminCommissionLV = (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%";
@@ -355,6 +357,7 @@ namespace AllaRen
                         else if (pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100 > adminLV)
                         {
                             foundqq = true;
+                            adminLV = (int)(pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100);
                             pagel = pl;
                             adminCommissionLV = (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%";
                             commission = pl.EventRate * (100 - pl.Tk3rdRate) / 100;
@@ -498,8 +501,8 @@ namespace AllaRen
                             SetLog("最终转换选择[" + pubCampaign + "]佣金:" + (pubLV / 100.00).ToString("0.00") + "%");
                         }
                         // Same exit step as above, triggered here when the admin candidate is the
-                        // general plan.
-                        if (adminCampaign == "通用计划" && pubCampaignid != string.Empty)
+                        // general plan, unless the joined plan is the overall best one chosen here.
+                        if (adminCampaign == "通用计划" && pubCampaignid != string.Empty && pubCampaignid != pubCampId)
                         {
                             string PubCampaignid = string.Empty;
                             int pagenum = 1;
@@ -582,10 +585,11 @@ namespace AllaRen
                         {
                             SetLog("之前已申请[" + adminCampaign + "]计划(无需审核)");
                         }
-                        // The overall best campaign is also applied for whenever one was found,
-                        // and the log lines mark it as needing review. In this branch, pubCampId
-                        // is empty only when no campaign beat the general plan.
-                        if (pubCampId != string.Empty)
+                        // The overall best campaign is also applied for when one was found and the
+                        // account has not joined it yet, and the log lines mark it as needing
+                        // review. In this branch, pubCampId is empty only when no campaign beat
+                        // the general plan.
+                        if (pubCampId != string.Empty && !pubExist)
                         {
                             request.SetDefault();
                             request.Method = "POST";

@@ -119,10 +119,9 @@ namespace AllaRen
             try
             {
                 b = Convert.FromBase64String(Base64Str);
-                using (MemoryStream ms = new MemoryStream(b))
-                {
-                    return System.Drawing.Image.FromStream(ms);
-                }
+                // The stream stays open, as GDI+ reads from it for the image's whole lifetime.
+                MemoryStream ms = new MemoryStream(b);
+                return System.Drawing.Image.FromStream(ms);
             }
             catch { return null; }
             finally
@@ -250,8 +249,7 @@ namespace AllaRen
                 return null;
             }
 
-            // ReadFile_ returns an empty array, not null, when reading fails, so that case carries
-            // on and produces a body whose size fields are 0.
+            // ReadFile_ returns null when reading fails, and so does this method.
             byte[] bs = ReadFile_(picpath);
 
             if (bs == null)
@@ -260,6 +258,8 @@ namespace AllaRen
             // ISO-8859-1 maps every byte 0–255 to exactly one character and back, so the file
             // bytes pass through the StringBuilder unchanged. UTF-8 would alter bytes above 127.
             string iso = "iso-8859-1";
+            // picname goes out as its UTF-8 bytes, so a Chinese file name keeps its characters.
+            picname = Encoding.GetEncoding(iso).GetString(Encoding.UTF8.GetBytes(picname));
             // Each part opens with "--" plus the boundary, and the body ends with "--" plus the
             // boundary plus "--". AppendLine ends every line with Environment.NewLine, which on
             // Windows is the CRLF that multipart requires.
@@ -355,6 +355,7 @@ namespace AllaRen
                 return null;
 
             string iso = "iso-8859-1";
+            picname = Encoding.GetEncoding(iso).GetString(Encoding.UTF8.GetBytes(picname));
             string boundarys = string.Format("--{0}", boundary);
 
             string boundaryss = string.Format("--{0}--", boundary);
@@ -422,9 +423,9 @@ namespace AllaRen
         }
 
         /// <summary>
-        /// Reads the whole file into memory. A missing file, an open or read error, or a file
-        /// longer than int.MaxValue bytes (Convert.ToInt32 overflows) all yield an empty array
-        /// instead of an exception.
+        /// Reads the whole file into memory. A missing file yields an empty array; an open or read
+        /// error, or a file longer than int.MaxValue bytes (Convert.ToInt32 overflows), yields
+        /// null instead of an exception.
         /// </summary>
         private static byte[] ReadFile_(string fileName)
         {
@@ -443,7 +444,7 @@ namespace AllaRen
             }
             catch
             {
-                return bBuffer;
+                return null;
             }
             finally
             {

@@ -184,7 +184,7 @@ namespace AllaRen
         /// Returns the response body as text, or an empty string on any failure, so an error and an
         /// empty body look the same to the caller.
         /// </summary>
-        public string HttpRequest(string Url, MyHttpCookie cookie = null)
+        public string HttpRequest(string Url, MyHttpCookie cookie = null, int redirectCount = 0)
         {
             //清除上传的文件流,避免内存被耗光  
             GC.Collect();
@@ -343,6 +343,10 @@ namespace AllaRen
                 // changes stay on the instance after the call returns.
                 if (response.Headers["Location"] != null && allowAutoRedirect)
                 {
+                    // A redirect loop ends as a failure after 50 hops, as the framework's own
+                    // redirects do.
+                    if (redirectCount >= 50)
+                        return string.Empty;
                     method = "GET";
                     refererUrl = Url;
                     string tempurl = Url.Replace("//", "^");
@@ -350,9 +354,9 @@ namespace AllaRen
                         tempurl = tempurl.Substring(0, tempurl.IndexOf("/"));
 
                     string locationUrl = response.Headers["Location"];
-                    locationUrl = locationUrl.ToLower().StartsWith("http") ? locationUrl : tempurl.Replace("^", "//") + locationUrl;
+                    locationUrl = locationUrl.ToLower().StartsWith("http") ? locationUrl : locationUrl.StartsWith("/") ? tempurl.Replace("^", "//") + locationUrl : new Uri(new Uri(Url), locationUrl).ToString();
                     // The text of the last hop in the chain is what the caller receives.
-                    return HttpRequest(locationUrl, cookie);
+                    return HttpRequest(locationUrl, cookie, redirectCount + 1);
                 }
                 return strinfo;
             }
@@ -440,7 +444,7 @@ namespace AllaRen
 
                 result = new byte[response.ContentLength];
 
-                strean.Read(result, 0, result.Length);
+                result = new BinaryReader(strean).ReadBytes(result.Length);
 
                 strean.Close();
                 if (response != null)
@@ -549,8 +553,12 @@ namespace AllaRen
                     cookie.UpDate(set_cookie);
                 }
                 // Image.FromStream throws ArgumentException when the data is not an image, and the
-                // catch turns that into null.
-                return System.Drawing.Image.FromStream(response.GetResponseStream());
+                // catch turns that into null. The image reads from a copy of the body, as GDI+
+                // needs its stream open after the response is closed below.
+                MemoryStream body = new MemoryStream();
+                response.GetResponseStream().CopyTo(body);
+                body.Position = 0;
+                return System.Drawing.Image.FromStream(body);
             }
             catch
             {
@@ -632,8 +640,8 @@ namespace AllaRen
 
             // Each ';' segment is reduced to its name=value part. For two headers joined by a
             // comma, "a=1; Path=/, b=2; Domain=x": "a=1" adds a. " Path=/, b=2" loses its prefix
-            // to become "/, b=2", and its name part "/, b" is cut after the last comma to " b",
-            // which gets 2. " Domain=x" becomes "x", has no '=' and is skipped.
+            // to become "/, b=2", and its name part "/, b" is cut after the last comma and
+            // trimmed to "b", which gets 2. " Domain=x" becomes "x", has no '=' and is skipped.
             foreach (string str in Cookie_str.Split(';'))
             {
                 tempest = str;
@@ -679,16 +687,18 @@ namespace AllaRen
                 if (tempest.Contains("MAX-AGE="))
                     tempest = tempest.Substring(tempest.IndexOf("MAX-AGE=") + "MAX-AGE=".Length);
 
+                if (tempest.Contains("SameSite="))
+                    tempest = tempest.Substring(tempest.IndexOf("SameSite=") + "SameSite=".Length);
+
                 // Flags such as Secure or HttpOnly, and attribute values left after stripping,
                 // contain no '=' and are skipped.
                 if (!tempest.Contains("="))
                     continue;
 
                 tempname = tempest.Substring(0, tempest.IndexOf("="));
-                // A name keeps any leading space, such as " b". The exact comparison below
-                // therefore treats " b" and "b" as different entries, while GetCookieValue trims
-                // both sides.
+                // The name is trimmed after the comma cut, so " b" and "b" are the same entry.
                 if (tempname.Contains(",")) tempname = tempname.Substring(tempname.LastIndexOf(",") + 1);
+                tempname = tempname.Trim();
 
                 // The value is everything after the first '=', so a value that itself contains '='
                 // is kept whole.

@@ -99,6 +99,18 @@ namespace AllaRen.Tests
             Assert.Equal("18.00%", convert.adminCommissionLV);
             Assert.Equal(18.0, commission);
             Assert.Contains("获取到鹊桥佣金:1.00%", log);
+            Assert.Contains("获取到鹊桥佣金:12.00%", log);
+        }
+
+        [Fact]
+        public void JoinedBestPlanThatNeedsReviewIsKept()
+        {
+            standIn.data.plans.Find(p => p.campaignId == 303).commissionRate = 9.0;
+            standIn.data.joined[0].campaignId = 303;
+            Ali_New_Convert convert = Convert("https://item.taobao.com/item.htm?id=520000003");
+            Assert.Equal("9.00%", convert.adminCommissionLV);
+            Assert.Contains("之前已申请[乙店审核]计划(需要审核)", log);
+            Assert.Equal(7001, Assert.Single(standIn.data.joined, m => m.campaignId == 303 && m.status == 2).id);
         }
 
         [Fact]

@@ -28,7 +28,9 @@ namespace AllaRen.Tests
             Assert.Equal("1", cookie.GetCookieValue("a"));
             Assert.Equal("x=y", cookie.GetCookieValue("b"));
             Assert.Equal(string.Empty, cookie.GetCookieValue("c"));
-            Assert.Equal("a=1; b=x=y;", cookie.CookieStr);
+            Assert.Equal("a=1;b=x=y;", cookie.CookieStr);
+            cookie.UpDate("b=2");
+            Assert.Equal("a=1;b=2;", cookie.CookieStr);
         }
     }
 }

@@ -112,6 +112,12 @@ namespace AllaRen.Tests
             Assert.Equal("GET /to cookie=hop=1; referer=" + baseUrl + "from body=", seen[2]);
             Assert.Equal(new[] { baseUrl + "from", baseUrl + "to" }, request.RefererData.ConvertAll(r => r.Url));
             Assert.Equal("GET", request.Method);
+            answer = ctx =>
+            {
+                ctx.Response.StatusCode = 302;
+                ctx.Response.RedirectLocation = "/loop";
+            };
+            Assert.Equal(string.Empty, request.HttpRequest(baseUrl + "loop", cookie));
         }
 
         [Fact]
