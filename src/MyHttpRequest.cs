@@ -442,9 +442,7 @@ namespace AllaRen
 
                 Stream strean = response.GetResponseStream();     // 获取流数据
 
-                result = new byte[response.ContentLength];
-
-                result = new BinaryReader(strean).ReadBytes(result.Length);
+                result = new BinaryReader(strean).ReadBytes((int)response.ContentLength);
 
                 strean.Close();
                 if (response != null)
