@@ -102,8 +102,7 @@ namespace AllaRen
             string postData = string.Empty;
             MyHttpRequest request = new MyHttpRequest();
             string html = string.Empty;
-            string result = string.Empty;
-            result = url;
+            string result = url;
             // Only links that carry an id= parameter and one of the listed shop host fragments are
             // processed; any other URL skips straight to the final return and comes back
             // unchanged.
@@ -117,13 +116,12 @@ namespace AllaRen
                 // joined-list query and every POST.
                 string token = MainForm.AliCookie.GetCookieValue("_tb_token_");
                 SetLog("搜索联盟后台商品");
-                Ali12.Search search = new Ali12.Search();
+                Ali12.Search search;
                 // With retryCount at 1 the search runs at most twice, with a 2000 ms pause between
                 // tries taken in 100 ms sleeps.
                 int retryCount = 1;
                 int sleep = 2000;
                 bool ok;
-                List<RefererInfo> RefererData;
                 while (true)
                 {
                     sleep = 2000;
@@ -135,10 +133,7 @@ namespace AllaRen
                     // platform matches the item from the link itself rather than from goodsId.
                     requestUrl = Properties.Settings.Default.AliUrl + "/items/search.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&perPagesize=40";
                     html = request.HttpRequest(requestUrl, MainForm.AliCookie);
-                    ok = false;
                     search = JsonFormat.Str_To_Class<Ali12.Search>(html, out ok);
-                    RefererData = new List<RefererInfo>();
-                    RefererData = request.RefererData;
                     if (!string.IsNullOrEmpty(html))
                     {
                         // The loop exits only when the body is non-empty, parsed, reported ok and
@@ -192,8 +187,8 @@ namespace AllaRen
                 int adminLV = 0;
                 string adminCampaignID = string.Empty;
                 string adminCampaign = string.Empty;
-                string adminSourceName = string.Empty;
-                bool foundyt = false;
+                string adminSellerId = string.Empty;
+                bool adminExist = false;
                 bool pubExist = false;
                 // pubLV starts at 0, so any positive TkRate makes the general plan the first
                 // candidate. For example, TkRate 5.5 gives pubLV 550 and commission 5.5. The
@@ -216,22 +211,21 @@ namespace AllaRen
                 {
                     adminLV = (int)(search.Data.PageList[0].TkRate * 100);
                     adminCampaignID = "";
-                    foundyt = true;
+                    adminExist = true;
                     adminCampaign = "通用计划";
                     commission = search.Data.PageList[0].TkRate;
                     SetLog("[通用计划]佣金:" + search.Data.PageList[0].TkRate.ToString("0.00") + "%");
                     SetLog("转换选择通用计划佣金:" + search.Data.PageList[0].TkRate.ToString("0.00") + "%");
                 }
                 SetLog("获取商品[" + admingoodsid + "]计划中(包含隐藏)...");
-                Ali4.GetCommonCampaignByItemId campaigns = new Ali4.GetCommonCampaignByItemId();
                 request.SetDefault();
                 request.AllowAutoRedirect = true;
                 // This endpoint lists the item's plans, hidden ones included. Redirects are
                 // allowed for this call only, since SetDefault runs before the next request.
                 requestUrl = Properties.Settings.Default.AliUrl + "/pubauc/getCommonCampaignByItemId.json?itemId=" + itemId;
                 html = request.HttpRequest(requestUrl, MainForm.AliCookie);
-                List<RefererInfo> RefererData2 = request.RefererData;
-                campaigns = JsonFormat.Str_To_Class<Ali4.GetCommonCampaignByItemId>(html, out ok);
+                List<RefererInfo> refererData = request.RefererData;
+                Ali4.GetCommonCampaignByItemId campaigns = JsonFormat.Str_To_Class<Ali4.GetCommonCampaignByItemId>(html, out ok);
                 // Empty or unparsable campaign data counts as a failure only if the body lacks
                 // both the ok:true and data:null markers. A body that carries them, meaning there
                 // are no plans, falls through and the general plan stays chosen.
@@ -243,7 +237,7 @@ namespace AllaRen
                         // All three failure branches set 未登录 and return the URL; they differ only
                         // in the log line. More than one RefererData entry after this request,
                         // where redirects were followed, gets its own message.
-                        if (RefererData2.Count > 1)
+                        if (refererData.Count > 1)
                         {
                             resCode = ResCode.未登录;
                             SetLog("阿里妈妈已暂时禁止查询推广计划了！");
@@ -308,9 +302,9 @@ namespace AllaRen
                         {
                             adminLV = (int)(campaign.CommissionRate * 100);
                             adminCampaignID = campaign.CampaignID.ToString();
-                            foundyt = campaign.Exist;
+                            adminExist = campaign.Exist;
                             adminCampaign = campaign.CampaignName;
-                            adminSourceName = campaign.ShopKeeperID.ToString();
+                            adminSellerId = campaign.ShopKeeperID.ToString();
                             commission = campaign.CommissionRate;
                             adminCommissionLV = campaign.CommissionRate.ToString("0.00") + "%";
                             SetLog("[" + campaign.CampaignName + "]佣金:" + campaign.CommissionRate.ToString("0.00") + "%");
@@ -319,13 +313,11 @@ namespace AllaRen
                     }
                 }
                 bool foundqq = false;
-                Qq.PageList pagel = new Qq.PageList();
                 request.SetDefault();
                 // Queries the special-event channel with the same encoded URL, first page, up to
                 // 50 offers.
                 html = request.HttpRequest(Properties.Settings.Default.AliUrl + "/items/channel/qqhd.json?q=" + System.Web.HttpUtility.UrlEncode(url, System.Text.Encoding.UTF8) + "&channel=qqhd&toPage=1&sortType=1&perPageSize=50", MainForm.AliCookie);
-                Qq.Qqhd qqhd = new Qq.Qqhd();
-                qqhd = JsonFormat.Str_To_Class<Qq.Qqhd>(html, out ok);
+                Qq.Qqhd qqhd = JsonFormat.Str_To_Class<Qq.Qqhd>(html, out ok);
                 // Having no event offers is not an error; the plan choice made above simply
                 // stands.
                 if (!ok || qqhd == null || qqhd.Data == null || qqhd.Data.PageList == null || qqhd.Data.PageList.Length < 1)
@@ -348,7 +340,6 @@ namespace AllaRen
                         {
                             foundqq = true;
                             pubLV = adminLV = (int)(pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100);
-                            pagel = pl;
                             commission = pl.EventRate * (100 - pl.Tk3rdRate) / 100;
                             adminCommissionLV = (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%";
                             SetLog("获取到比较高的鹊桥佣金:" + (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%");
@@ -358,7 +349,6 @@ namespace AllaRen
                         {
                             foundqq = true;
                             adminLV = (int)(pl.EventRate * (100 - pl.Tk3rdRate) / 100 * 100);
-                            pagel = pl;
                             adminCommissionLV = (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%";
                             commission = pl.EventRate * (100 - pl.Tk3rdRate) / 100;
                             SetLog("获取到比较高的鹊桥佣金(比最高免申请计划高):" + (pl.EventRate * (100 - pl.Tk3rdRate) / 100).ToString("0.00") + "%");
@@ -394,16 +384,14 @@ namespace AllaRen
                         // for this seller, that plan is exited.
                         if (pubCampaign == "通用计划" && pubCampaignid != string.Empty)
                         {
-                            string PubCampaignid = string.Empty;
-                            int pagenum = 1;
+                            string joinedId = string.Empty;
                             bool find = false;
                             // Walks the joined-campaign list at 100 per page, pages 1 to 99,
                             // stopping on a parse failure, on the paginator's last page, or once
                             // the plan is found. The match is by CampaignId, but the membership Id
                             // is what gets stored, since that is the value the exit request posts.
-                            for (int pagenum2 = 1; pagenum2 < 100; pagenum2++)
+                            for (int pagenum = 1; pagenum < 100; pagenum++)
                             {
-                                pagenum = pagenum2;
                                 request.SetDefault();
                                 SetLog("查询询计划中[" + pagenum + "]页...");
                                 requestUrl = Properties.Settings.Default.AliUrl + "/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
@@ -420,7 +408,7 @@ namespace AllaRen
                                     Ali11.Pagelist joinedItem = pagelist[i];
                                     if (joinedItem.CampaignId.ToString() == pubCampaignid)
                                     {
-                                        PubCampaignid = joinedItem.Id.ToString();
+                                        joinedId = joinedItem.Id.ToString();
                                         find = true;
                                         break;
                                     }
@@ -430,12 +418,12 @@ namespace AllaRen
                                     break;
                                 }
                             }
-                            if (PubCampaignid != string.Empty)
+                            if (joinedId != string.Empty)
                             {
                                 request.SetDefault();
                                 request.Method = "POST";
                                 string exitData = string.Empty;
-                                exitData = exitData + "pubCampaignid=" + PubCampaignid;
+                                exitData = exitData + "pubCampaignid=" + joinedId;
                                 exitData = exitData + "&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now);
                                 exitData = exitData + "&_tb_token_=" + token;
                                 request.PostData = System.Text.Encoding.UTF8.GetBytes(exitData);
@@ -504,12 +492,10 @@ namespace AllaRen
                         // general plan, unless the joined plan is the overall best one chosen here.
                         if (adminCampaign == "通用计划" && pubCampaignid != string.Empty && pubCampaignid != pubCampId)
                         {
-                            string PubCampaignid = string.Empty;
-                            int pagenum = 1;
+                            string joinedId = string.Empty;
                             bool find = false;
-                            for (int pagenum2 = 1; pagenum2 < 100; pagenum2++)
+                            for (int pagenum = 1; pagenum < 100; pagenum++)
                             {
-                                pagenum = pagenum2;
                                 request.SetDefault();
                                 SetLog("查询询计划中[" + pagenum + "]页...");
                                 requestUrl = Properties.Settings.Default.AliUrl + "/campaign/joinedCampaigns.json?toPage=" + pagenum + "&status=2&perPageSize=100&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now) + "&pvid=&_tb_token_=" + token + "&_input_charset=utf-8&nickname=" + System.Web.HttpUtility.UrlEncode(pubNicname, System.Text.Encoding.UTF8);
@@ -526,7 +512,7 @@ namespace AllaRen
                                     Ali11.Pagelist joinedItem = pagelist[i];
                                     if (joinedItem.CampaignId.ToString() == pubCampaignid)
                                     {
-                                        PubCampaignid = joinedItem.Id.ToString();
+                                        joinedId = joinedItem.Id.ToString();
                                         find = true;
                                         break;
                                     }
@@ -536,12 +522,12 @@ namespace AllaRen
                                     break;
                                 }
                             }
-                            if (PubCampaignid != string.Empty)
+                            if (joinedId != string.Empty)
                             {
                                 request.SetDefault();
                                 request.Method = "POST";
                                 string exitData = string.Empty;
-                                exitData = exitData + "pubCampaignid=" + PubCampaignid;
+                                exitData = exitData + "pubCampaignid=" + joinedId;
                                 exitData = exitData + "&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now);
                                 exitData = exitData + "&_tb_token_=" + token;
                                 request.PostData = System.Text.Encoding.UTF8.GetBytes(exitData);
@@ -559,13 +545,13 @@ namespace AllaRen
                         // Applies for the admin campaign only when it is a targeted plan the
                         // account has not joined. If adminCampaignID is empty, the else branch
                         // logs the plan as already applied even though no request was made.
-                        if (!foundyt && adminCampaignID != string.Empty)
+                        if (!adminExist && adminCampaignID != string.Empty)
                         {
                             request.SetDefault();
                             request.Method = "POST";
                             postData = string.Empty;
                             postData = postData + "campId=" + adminCampaignID;
-                            postData = postData + "&keeperid=" + adminSourceName;
+                            postData = postData + "&keeperid=" + adminSellerId;
                             postData = postData + "&applyreason=" + reason;
                             postData = postData + "&t=" + MyConvertClass.UNIX_TIMESTAMP_10(DateTime.Now);
                             postData = postData + "&_tb_token_=" + token;
