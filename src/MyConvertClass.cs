@@ -89,20 +89,18 @@ namespace AllaRen
 
         public static DateTime ConvertLongDateTime10(long d)
         {
-            DateTime dt = DateTime.MinValue;
             // Inverse of UNIX_TIMESTAMP_10: adds d seconds to the epoch taken in local time, so d
             // = 90 gives that local epoch plus 1 min 30 s.
-            dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(d);
+            DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(d);
 
             return dt;
         }
         public static DateTime ConvertLongDateTime13(long d)
         {
-            DateTime dt = DateTime.MinValue;
             // Inverse of UNIX_TIMESTAMP_13: d = 1500 gives the local epoch plus 1.5 s. A d that
             // pushes the result beyond the DateTime range makes AddMilliseconds throw
             // ArgumentOutOfRangeException.
-            dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddMilliseconds(d);
+            DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddMilliseconds(d);
 
             return dt;
         }

@@ -202,7 +202,7 @@ namespace AllaRen
                     // CheckValidationResult.
                     ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
                 }
-                request = WebRequest.Create(new Uri(Url.ToString())) as HttpWebRequest;
+                request = WebRequest.Create(new Uri(Url)) as HttpWebRequest;
                 // For https connections the request adopts the ServicePoint's protocol version.
                 if (request.ServicePoint.ConnectionName == "https")
                 {
@@ -236,13 +236,11 @@ namespace AllaRen
 
                 if (parameInfoList.Count > 0)
                 {
-                    MyParameInfo mpi;
                     // Iterates over a copy of the list, so a change to ParameInfoList during the
                     // loop cannot break the enumeration.
                     foreach (MyParameInfo mp in parameInfoList.ToArray())
                     {
-                        mpi = mp;
-                        request.Headers[mpi.Name] = mpi.Value;
+                        request.Headers[mp.Name] = mp.Value;
                     }
                 }
 
@@ -392,7 +390,7 @@ namespace AllaRen
                 {
                     ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
                 }
-                FileWebRequest request = WebRequest.Create(new Uri(Url.ToString())) as FileWebRequest;
+                FileWebRequest request = WebRequest.Create(new Uri(Url)) as FileWebRequest;
                 request.Proxy = null;
                 request.Method = method;
                 if (timeOut != 0)
@@ -414,11 +412,9 @@ namespace AllaRen
 
                 if (parameInfoList.Count > 0)
                 {
-                    MyParameInfo mpi;
                     foreach (MyParameInfo mp in parameInfoList.ToArray())
                     {
-                        mpi = mp;
-                        request.Headers[mpi.Name] = mpi.Value;
+                        request.Headers[mp.Name] = mp.Value;
                     }
                 }
 
@@ -440,11 +436,11 @@ namespace AllaRen
                     return null;
                 }
 
-                Stream strean = response.GetResponseStream();     // 获取流数据
+                Stream stream = response.GetResponseStream();     // 获取流数据
 
-                result = new BinaryReader(strean).ReadBytes((int)response.ContentLength);
+                result = new BinaryReader(stream).ReadBytes((int)response.ContentLength);
 
-                strean.Close();
+                stream.Close();
                 if (response != null)
                     response.Close();
 
@@ -486,7 +482,7 @@ namespace AllaRen
                 {
                     ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
                 }
-                request = WebRequest.Create(new Uri(Url.ToString())) as HttpWebRequest;
+                request = WebRequest.Create(new Uri(Url)) as HttpWebRequest;
                 if (request.ServicePoint.ConnectionName == "https")
                 {
                     request.ProtocolVersion = request.ServicePoint.ProtocolVersion;
@@ -520,11 +516,9 @@ namespace AllaRen
 
                 if (parameInfoList.Count > 0)
                 {
-                    MyParameInfo mpi;
                     foreach (MyParameInfo mp in parameInfoList.ToArray())
                     {
-                        mpi = mp;
-                        request.Headers[mpi.Name] = mpi.Value;
+                        request.Headers[mp.Name] = mp.Value;
                     }
                 }
 
@@ -632,7 +626,7 @@ namespace AllaRen
 
             string tempvalue = string.Empty;
 
-            string tempest = string.Empty;
+            string tempstr = string.Empty;
 
             int index = -1;
 
@@ -642,65 +636,65 @@ namespace AllaRen
             // trimmed to "b", which gets 2. " Domain=x" becomes "x", has no '=' and is skipped.
             foreach (string str in Cookie_str.Split(';'))
             {
-                tempest = str;
+                tempstr = str;
 
                 // Each attribute is removed by keeping only what follows its key. Only the
                 // spellings listed here are matched; other casings pass through untouched.
-                if (tempest.Contains("domain="))
-                    tempest = tempest.Substring(tempest.IndexOf("domain=") + "domain=".Length);
+                if (tempstr.Contains("domain="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("domain=") + "domain=".Length);
 
-                if (tempest.Contains("Domain="))
-                    tempest = tempest.Substring(tempest.IndexOf("Domain=") + "Domain=".Length);
+                if (tempstr.Contains("Domain="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("Domain=") + "Domain=".Length);
 
-                if (tempest.Contains("DOMAIN="))
-                    tempest = tempest.Substring(tempest.IndexOf("DOMAIN=") + "DOMAIN=".Length);
+                if (tempstr.Contains("DOMAIN="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("DOMAIN=") + "DOMAIN=".Length);
 
-                if (tempest.Contains("path="))
-                    tempest = tempest.Substring(tempest.IndexOf("path=") + "path=".Length);
+                if (tempstr.Contains("path="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("path=") + "path=".Length);
 
-                if (tempest.Contains("Path="))
-                    tempest = tempest.Substring(tempest.IndexOf("Path=") + "Path=".Length);
+                if (tempstr.Contains("Path="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("Path=") + "Path=".Length);
 
-                if (tempest.Contains("PATH="))
-                    tempest = tempest.Substring(tempest.IndexOf("PATH=") + "PATH=".Length);
+                if (tempstr.Contains("PATH="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("PATH=") + "PATH=".Length);
 
-                if (tempest.Contains("expires="))
-                    tempest = tempest.Substring(tempest.IndexOf("expires=") + "expires=".Length);
+                if (tempstr.Contains("expires="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("expires=") + "expires=".Length);
 
-                if (tempest.Contains("Expires="))
-                    tempest = tempest.Substring(tempest.IndexOf("Expires=") + "Expires=".Length);
+                if (tempstr.Contains("Expires="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("Expires=") + "Expires=".Length);
 
-                if (tempest.Contains("EXPIRES="))
-                    tempest = tempest.Substring(tempest.IndexOf("EXPIRES=") + "EXPIRES=".Length);
+                if (tempstr.Contains("EXPIRES="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("EXPIRES=") + "EXPIRES=".Length);
 
-                if (tempest.Contains("max-age="))
-                    tempest = tempest.Substring(tempest.IndexOf("max-age=") + "max-age=".Length);
+                if (tempstr.Contains("max-age="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("max-age=") + "max-age=".Length);
 
-                if (tempest.Contains("Max-age="))
-                    tempest = tempest.Substring(tempest.IndexOf("Max-age=") + "Max-age=".Length);
+                if (tempstr.Contains("Max-age="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("Max-age=") + "Max-age=".Length);
 
-                if (tempest.Contains("Max-Age="))
-                    tempest = tempest.Substring(tempest.IndexOf("Max-Age=") + "Max-Age=".Length);
+                if (tempstr.Contains("Max-Age="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("Max-Age=") + "Max-Age=".Length);
 
-                if (tempest.Contains("MAX-AGE="))
-                    tempest = tempest.Substring(tempest.IndexOf("MAX-AGE=") + "MAX-AGE=".Length);
+                if (tempstr.Contains("MAX-AGE="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("MAX-AGE=") + "MAX-AGE=".Length);
 
-                if (tempest.Contains("SameSite="))
-                    tempest = tempest.Substring(tempest.IndexOf("SameSite=") + "SameSite=".Length);
+                if (tempstr.Contains("SameSite="))
+                    tempstr = tempstr.Substring(tempstr.IndexOf("SameSite=") + "SameSite=".Length);
 
                 // Flags such as Secure or HttpOnly, and attribute values left after stripping,
                 // contain no '=' and are skipped.
-                if (!tempest.Contains("="))
+                if (!tempstr.Contains("="))
                     continue;
 
-                tempname = tempest.Substring(0, tempest.IndexOf("="));
+                tempname = tempstr.Substring(0, tempstr.IndexOf("="));
                 // The name is trimmed after the comma cut, so " b" and "b" are the same entry.
                 if (tempname.Contains(",")) tempname = tempname.Substring(tempname.LastIndexOf(",") + 1);
                 tempname = tempname.Trim();
 
                 // The value is everything after the first '=', so a value that itself contains '='
                 // is kept whole.
-                tempvalue = tempest.Substring(tempest.IndexOf("=") + 1);
+                tempvalue = tempstr.Substring(tempstr.IndexOf("=") + 1);
 
                 index = -1;
 
@@ -733,9 +727,7 @@ namespace AllaRen
         /// </summary>
         public string GetCookieValue(string CookieName)
         {
-            CookieInfo cookie;
-          
-            cookie = CookieList.Find(s => s.Name.Trim() == CookieName.Trim());
+            CookieInfo cookie = CookieList.Find(s => s.Name.Trim() == CookieName.Trim());
 
             if (cookie == null)
                 return string.Empty;
